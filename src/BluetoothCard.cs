@@ -1,0 +1,25 @@
+using UnboundLib.Cards;
+
+namespace evdaRex
+{
+    public class BluetoothCard : CustomCard
+    {
+        public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block)
+        {
+            gun.projectileSpeed = 1.2f;
+            gun.damage = 0.9f;
+        }
+
+        protected override string GetTitle() => "Bluetooth";
+        protected override string GetDescription() => "Wireless bullets: quick, slightly lossy.";
+        protected override UnityEngine.GameObject GetCardArt() => null;
+        protected override CardInfo.Rarity GetRarity() => CardInfo.Rarity.Common;
+        protected override CardInfoStat[] GetStats() => new CardInfoStat[]
+        {
+            new CardInfoStat { positive = true, stat = "Bullet Speed", amount = "+20%", simepleAmount = CardInfoStat.SimpleAmount.notAssigned },
+            new CardInfoStat { positive = false, stat = "Damage", amount = "-10%", simepleAmount = CardInfoStat.SimpleAmount.notAssigned }
+        };
+        protected override CardThemeColor.CardThemeColorType GetTheme() => CardThemeColor.CardThemeColorType.ColdBlue;
+        public override string GetModName() => "PC Mod";
+    }
+}
