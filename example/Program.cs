@@ -82,6 +82,8 @@ static class Program
                 CharacterData data = PlayerAt(w[1]).data;
                 data.health = Number(w[2]);
                 data.dead = data.health <= 0f;
+                // The game takes a dead player out of play and brings them back on revival.
+                PlayerAt(w[1]).gameObject.SetActive(!data.dead);
                 return $"player {w[1]} health {data.health}";
             case "at":
                 PlayerAt(w[1]).transform.position = new Vector3(Number(w[2]), Number(w[3]), 0f);

@@ -16,6 +16,7 @@ namespace evdaRex
         /// first trigger happen at once.
         /// </summary>
         private float _nextAvailableTime = 0f; // Время, когда способность снова станет доступна
+        private bool _burstActive = false;     // Set while the burst's halving is applied
 
         // Метод инициализации компонентов
         public void Init(CharacterData data, HealthHandler health, Gun gun, Block block)
@@ -79,6 +80,7 @@ namespace evdaRex
             if (_gun == null) yield break;
             // Halving attackSpeed is what the card text calls doubling fire rate.
             _gun.attackSpeed *= 0.5f;
+            _burstActive = true;
 
             // Ждем 2.5 секунды (длительность баффа)
             yield return new WaitForSeconds(2.5f);
@@ -91,6 +93,14 @@ namespace evdaRex
                 // least 6s against a 2.5s burst.
                 _gun.attackSpeed /= 0.5f;
             }
+            _burstActive = false;
+        }
+
+        // Death or deactivation stops the coroutine before its restore, so the burst is undone here.
+        private void OnDisable()
+        {
+            if (_burstActive && _gun != null) _gun.attackSpeed /= 0.5f;
+            _burstActive = false;
         }
     }
 }

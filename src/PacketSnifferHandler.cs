@@ -92,6 +92,13 @@ namespace evdaRex
             _appliedSpeedMult = 1.0f;
         }
 
+        // Death or deactivation stops the coroutine before RemoveBuff, so the buff is divided out here.
+        private void OnDisable()
+        {
+            RemoveBuff();
+            _buffRoutine = null;
+        }
+
         private void OnDestroy()
         {
             if (_block != null)

@@ -10,6 +10,8 @@ namespace evdaRex
         private Player _owner;
         private Block _block;
         private int _stacks = 0;
+        // Inflations still to be divided back: victim and factor.
+        private readonly List<KeyValuePair<Player, float>> _inflations = new List<KeyValuePair<Player, float>>();
 
         public void Init(Player owner, Block block)
         {
@@ -67,7 +69,10 @@ namespace evdaRex
             if (victim == null) yield break;
 
             victim.transform.localScale *= mult;
+            KeyValuePair<Player, float> inflation = new KeyValuePair<Player, float>(victim, mult);
+            _inflations.Add(inflation);
             yield return new WaitForSeconds(duration);
+            _inflations.Remove(inflation);
 
             // Unity's null check also catches a victim destroyed during the wait.
             if (victim != null)
@@ -76,6 +81,16 @@ namespace evdaRex
                 // scale.
                 victim.transform.localScale /= mult;
             }
+        }
+
+        // Death or deactivation of the owner stops the coroutines, so their inflations are divided back here.
+        private void OnDisable()
+        {
+            foreach (KeyValuePair<Player, float> inflation in _inflations)
+            {
+                if (inflation.Key != null) inflation.Key.transform.localScale /= inflation.Value;
+            }
+            _inflations.Clear();
         }
 
         private void OnDestroy()

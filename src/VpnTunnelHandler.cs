@@ -61,9 +61,9 @@ namespace evdaRex
             // Stop short of the first wall in the way
             int mask = LayerMask.GetMask("Default", "IgnorePlayer");
             RaycastHit2D hit = Physics2D.Raycast(_owner.transform.position, tunnelDir, tunnelDist, mask);
-            // Stop 0.8 short of the hit point, but always move at least 0.5. A wall at 1.0 still
-            // gives a 0.5 dash.
-            float actualDist = hit.collider != null ? Mathf.Max(0.5f, hit.distance - 0.8f) : tunnelDist;
+            // Stop 0.8 short of the hit point, but always move at least 0.5 and never past the hit
+            // point. A wall at 1.0 still gives a 0.5 dash, a wall at 0.3 a 0.3 dash.
+            float actualDist = hit.collider != null ? Mathf.Min(hit.distance, Mathf.Max(0.5f, hit.distance - 0.8f)) : tunnelDist;
             
             _owner.transform.position += (Vector3)(tunnelDir * actualDist);
 

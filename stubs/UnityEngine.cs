@@ -26,6 +26,7 @@ namespace UnityEngine
             if (obj is Component component)
             {
                 component.gameObject.components.Remove(component);
+                if (component.gameObject.activeSelf) Engine.Call(component, "OnDisable");
                 Engine.Call(component, "OnDestroy");
             }
             obj.destroyed = true;
@@ -48,6 +49,7 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         public readonly Transform transform;
         public int layer;
+        public bool activeSelf { get; private set; } = true;
 
         public GameObject()
         {
@@ -70,6 +72,18 @@ namespace UnityEngine
         }
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
+
+        /// <summary>As in Unity, deactivating stops the coroutines of the object's behaviours and calls OnDisable; Update waits until it is active again.</summary>
+        public void SetActive(bool value)
+        {
+            if (value == activeSelf) return;
+            activeSelf = value;
+            foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>().ToList())
+            {
+                if (!value) Engine.coroutines.ForEach(c => c.done |= c.owner == behaviour);
+                Engine.Call(behaviour, value ? "OnEnable" : "OnDisable");
+            }
+        }
     }
 
     public class Component : Object
@@ -157,7 +171,7 @@ namespace UnityEngine
             components.RemoveAll(c => c.destroyed);
             foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>().ToList())
             {
-                if (behaviour.destroyed) continue;
+                if (behaviour.destroyed || !behaviour.gameObject.activeSelf) continue;
                 if (!behaviour.started)
                 {
                     behaviour.started = true;

@@ -9,16 +9,23 @@ namespace evdaRex.Tests
         [Fact]
         public void RunAsAdminHealsBlocksAndBurstsAtLowHealth()
         {
-            Player player = Load(0)[0];
+            Player[] p = Load(0, 1);
+            Player player = p[0];
             Pick(player, "Run as Admin");
+            Pick(p[1], "Run as Admin");
             player.data.health = 20f;
+            p[1].data.health = 20f;
             Wait(0.1f);
 
             Assert.Equal(55f, player.data.health, 3);
             Assert.True(player.GetComponent<Block>().IsOnCD());
             Assert.Equal(0.5f, Gun(player).attackSpeed, 3);
+            Assert.Equal(0.5f, Gun(p[1]).attackSpeed, 3);
+            // A player who dies during the burst is taken out of play; the burst still ends.
+            p[1].gameObject.SetActive(false);
             Wait(2.5f);
             Assert.Equal(1f, Gun(player).attackSpeed, 3);
+            Assert.Equal(1f, Gun(p[1]).attackSpeed, 3);
         }
 
         /// <summary>Seconds from one trigger to the next while health stays low, 0 for none within 20s.</summary>
@@ -121,6 +128,12 @@ namespace evdaRex.Tests
             Wait(1.1f);
             Assert.Equal(1f, Gun(player).damage);
             Assert.Equal(1f, Gun(player).projectileSpeed);
+
+            block.BlockProjectileAction(null, Vector3.zero, Vector3.zero);
+            player.gameObject.SetActive(false);
+            Wait(3.1f);
+            Assert.Equal(1f, Gun(player).damage);
+            Assert.Equal(1f, Gun(player).projectileSpeed);
         }
 
         [Fact]
@@ -143,6 +156,11 @@ namespace evdaRex.Tests
             Block(p[0]);
             Assert.Equal(1.35f, p[1].transform.localScale.x, 3);
             Assert.Equal(1f, p[0].transform.localScale.x);
+            Wait(4f);
+            Assert.Equal(1f, p[1].transform.localScale.x, 3);
+
+            Block(p[0]);
+            p[0].gameObject.SetActive(false);
             Wait(4f);
             Assert.Equal(1f, p[1].transform.localScale.x, 3);
         }
