@@ -105,40 +105,24 @@ namespace evdaRex // Пространство имен нашего мода. О
             CustomCard.BuildCard<BandwidthCapCard>();
             CustomCard.BuildCard<SwapFileCard>(); // Регистрация Swap File Card
             CustomCard.BuildCard<AdminPrivilegesCard>(); // Регистрация Run as Admin Card
-            CardInfo exePrefab = null;
-            CardInfo spamPrefab = null;
-            CardInfo iosPrefab = null;
-            CardInfo itunesPrefab = null;
-            CardInfo greenSteamPrefab = null;
-            CardInfo pirateFlagPrefab = null;
-            CardInfo validPrefab = null;
-            CardInfo virusPrefab = null;
-            CardInfo xatabPrefab = null;
-            CardInfo fitgirlPrefab = null;
-            CardInfo dodiPrefab = null;
-            CardInfo managerPrefab = null;
-            CardInfo optifinePrefab = null;
-            CardInfo shadersPrefab = null;
-            CardInfo thomasPrefab = null;
-            CardInfo conflictPrefab = null;
 
-            // Регистрация карточек с callback, который сохраняет созданный CardInfo
-            CustomCard.BuildCard<ExeNotRespondingCard>(info => exePrefab = info);
-            CustomCard.BuildCard<SpamClickerCard>(info => spamPrefab = info);
-            CustomCard.BuildCard<IosCard>(info => iosPrefab = info);
-            CustomCard.BuildCard<ItunesCard>(info => itunesPrefab = info);
-            CustomCard.BuildCard<GreenSteamCard>(info => greenSteamPrefab = info);
-            CustomCard.BuildCard<PirateFlagCard>(info => pirateFlagPrefab = info);
-            CustomCard.BuildCard<ValidCrackCard>(info => validPrefab = info);
-            CustomCard.BuildCard<VirusCrackCard>(info => virusPrefab = info);
-            CustomCard.BuildCard<XatabRepackCard>(info => xatabPrefab = info);
-            CustomCard.BuildCard<FitGirlRepackCard>(info => fitgirlPrefab = info);
-            CustomCard.BuildCard<DodiRepackCard>(info => dodiPrefab = info);
-            CustomCard.BuildCard<ModManagerCard>(info => managerPrefab = info);
-            CustomCard.BuildCard<OptiFineCard>(info => optifinePrefab = info);
-            CustomCard.BuildCard<ShaderPackCard>(info => shadersPrefab = info);
-            CustomCard.BuildCard<ThomasTankModCard>(info => thomasPrefab = info);
-            CustomCard.BuildCard<ModConflictCard>(info => conflictPrefab = info);
+            // Регистрация карточек, связанных требованиями ниже
+            CustomCard.BuildCard<ExeNotRespondingCard>();
+            CustomCard.BuildCard<SpamClickerCard>();
+            CustomCard.BuildCard<IosCard>();
+            CustomCard.BuildCard<ItunesCard>();
+            CustomCard.BuildCard<GreenSteamCard>();
+            CustomCard.BuildCard<PirateFlagCard>();
+            CustomCard.BuildCard<ValidCrackCard>();
+            CustomCard.BuildCard<VirusCrackCard>();
+            CustomCard.BuildCard<XatabRepackCard>();
+            CustomCard.BuildCard<FitGirlRepackCard>();
+            CustomCard.BuildCard<DodiRepackCard>();
+            CustomCard.BuildCard<ModManagerCard>();
+            CustomCard.BuildCard<OptiFineCard>();
+            CustomCard.BuildCard<ShaderPackCard>();
+            CustomCard.BuildCard<ThomasTankModCard>();
+            CustomCard.BuildCard<ModConflictCard>();
 
             // Each line means the first card is offered only to a player who already holds the
             // second. Names are compared with cardName ignoring case, so they must keep the

@@ -1,5 +1,4 @@
 // Stand-in for the card library UnboundLib: custom cards built into the game's card pool, and GetOrAddComponent.
-using System;
 using System.Linq;
 using UnityEngine;
 
@@ -26,10 +25,8 @@ namespace UnboundLib.Cards
         protected abstract CardThemeColor.CardThemeColorType GetTheme();
         public virtual string GetModName() => "Modded";
 
-        public static void BuildCard<T>() where T : CustomCard, new() => BuildCard<T>(null);
-
         /// <summary>Makes the card object, sets up its template, stores its texts on the CardInfo and puts it in the game's card pool.</summary>
-        public static void BuildCard<T>(Action<CardInfo> callback) where T : CustomCard, new()
+        public static void BuildCard<T>() where T : CustomCard, new()
         {
             GameObject cardObject = new GameObject();
             CardInfo cardInfo = cardObject.AddComponent<CardInfo>();
@@ -46,7 +43,6 @@ namespace UnboundLib.Cards
             cardInfo.cardStats = card.GetStats();
             cardInfo.modName = card.GetModName();
             CardChoice.instance.cards = CardChoice.instance.cards.Append(cardInfo).ToArray();
-            callback?.Invoke(cardInfo);
         }
     }
 }
