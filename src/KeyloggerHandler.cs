@@ -49,18 +49,18 @@ namespace evdaRex
             // Rolls above the chance do nothing, so about that fraction of shots proceed.
             if (Random.value > chance) return;
 
-            List<Player> enemies = new List<Player>();
+            List<Player> otherPlayers = new List<Player>();
             foreach (Player p in PlayerManager.instance.players)
             {
                 if (p != null && p != _owner && p.data != null && !p.data.dead)
                 {
-                    enemies.Add(p);
+                    otherPlayers.Add(p);
                 }
             }
 
-            if (enemies.Count == 0) return;
+            if (otherPlayers.Count == 0) return;
 
-            Player victim = enemies[Random.Range(0, enemies.Count)];
+            Player victim = otherPlayers[Random.Range(0, otherPlayers.Count)];
             Block victimBlock = victim.GetComponent<Block>();
             
             // A victim whose block is on cooldown is left alone, so the forced block never cuts

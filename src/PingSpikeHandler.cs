@@ -44,20 +44,20 @@ namespace evdaRex
         {
             if (_owner == null || _stacks <= 0) return;
 
-            List<Player> enemies = new List<Player>();
+            List<Player> otherPlayers = new List<Player>();
             // Candidates are every living player other than the owner; no team check is made.
             foreach (Player p in PlayerManager.instance.players)
             {
                 if (p != null && p != _owner && p.data != null && !p.data.dead)
                 {
-                    enemies.Add(p);
+                    otherPlayers.Add(p);
                 }
             }
 
             // No other living player means there is nothing to stun.
-            if (enemies.Count == 0) return;
+            if (otherPlayers.Count == 0) return;
 
-            Player victim = enemies[Random.Range(0, enemies.Count)];
+            Player victim = otherPlayers[Random.Range(0, otherPlayers.Count)];
             StunHandler stun = victim.GetComponent<StunHandler>();
             if (stun != null)
             {

@@ -46,19 +46,19 @@ namespace evdaRex
         {
             if (_owner == null || _stacks <= 0) return;
 
-            List<Player> enemies = new List<Player>();
+            List<Player> otherPlayers = new List<Player>();
             foreach (Player p in PlayerManager.instance.players)
             {
                 if (p != null && p != _owner && p.data != null && !p.data.dead)
                 {
-                    enemies.Add(p);
+                    otherPlayers.Add(p);
                 }
             }
 
             // No other living player means there is no target.
-            if (enemies.Count == 0) return;
+            if (otherPlayers.Count == 0) return;
 
-            Player victim = enemies[Random.Range(0, enemies.Count)];
+            Player victim = otherPlayers[Random.Range(0, otherPlayers.Count)];
             // The factor grows 0.35 per stack (1.35 for one, 1.7 for two) and lasts 4s. Each block
             // starts its own coroutine, so overlapping inflations multiply: 1.35 × 1.35 ≈ 1.82.
             StartCoroutine(InflatePlayerTemp(victim, 1.0f + 0.35f * _stacks, 4.0f));
